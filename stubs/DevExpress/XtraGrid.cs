@@ -107,17 +107,14 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Repository
 {
-	public class CustomRowCellEditEventArgs : EventArgs
+	public class CustomRowCellEditEventArgs : CustomRowCellEventArgs
 	{
 		public CustomRowCellEditEventArgs(int rowhandle, GridColumn column)
+			: base(rowhandle, column)
 		{
-			RowHandle = rowhandle;
-			Column = column;
 			RepositoryItem = column.ColumnEdit;
 		}
 
-		public int RowHandle { get; }
-		public GridColumn Column { get; }
 		/// <summary>the cell's editor; null: the column's</summary>
 		public RepositoryItem RepositoryItem { get; set; }
 	}
@@ -131,6 +128,18 @@ namespace DevExpress.XtraGrid.Views.Base
 	{
 		public void BeginInit() { }
 		public void EndInit() { }
+	}
+
+	public class CustomRowCellEventArgs : EventArgs
+	{
+		public CustomRowCellEventArgs(int rowhandle, GridColumn column)
+		{
+			RowHandle = rowhandle;
+			Column = column;
+		}
+
+		public int RowHandle { get; }
+		public GridColumn Column { get; }
 	}
 
 	public class CustomColumnDataEventArgs : EventArgs
@@ -170,28 +179,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 	public class RowCellClickEventArgs : MouseEventArgs
 	{
-		public RowCellClickEventArgs(MouseButtons button, int clicks, Point location, int rowhandle, GridColumn column)
+		public RowCellClickEventArgs(MouseButtons button, int clicks, Point location)
 			: base(button, clicks, location.X, location.Y, 0)
 		{
-			RowHandle = rowhandle;
-			Column = column;
 		}
 
-		public int RowHandle { get; }
-		public GridColumn Column { get; }
 		public bool Handled { get; set; }
 	}
 
-	public class RowCellStyleEventArgs : EventArgs
+	public class RowCellStyleEventArgs : CustomRowCellEventArgs
 	{
 		public RowCellStyleEventArgs(int rowhandle, GridColumn column)
+			: base(rowhandle, column)
 		{
-			RowHandle = rowhandle;
-			Column = column;
 		}
 
-		public int RowHandle { get; }
-		public GridColumn Column { get; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 	}
 
@@ -228,7 +230,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		internal DataGridView Grid { get { return m_GridControl.Grid; } }
-		private IList Rows { get { return m_GridControl.DataSource as IList; } }
+		private IList DataList { get { return m_GridControl.DataSource as IList; } }
 
 		public int FocusedRowHandle { get { return Grid.CurrentCell?.RowIndex ?? -1; } }
 
@@ -239,7 +241,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 		public object GetRow(int rowhandle)
 		{
-			return Rows != null && rowhandle >= 0 && rowhandle < Rows.Count ? Rows[rowhandle] : null;
+			return DataList != null && rowhandle >= 0 && rowhandle < DataList.Count ? DataList[rowhandle] : null;
 		}
 
 		public GridViewInfo GetViewInfo()
@@ -280,14 +282,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			Grid.Rows.Clear();
 			Grid.Columns.Clear();
-			foreach (GridColumn column in Columns)
-				column.AbsoluteIndex = Columns.IndexOf(column);
+			for (int index = 0; index < Columns.Count; index++)
+				Columns[index].AbsoluteIndex = index;
 			foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
 				Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = column.Caption, Width = column.Width, Tag = column, SortMode = DataGridViewColumnSortMode.NotSortable });
-			if (Rows == null || Rows.Count == 0)
+			if (DataList == null || DataList.Count == 0)
 				return;
-			Grid.Rows.Add(Rows.Count);
-			for (int rowhandle = 0; rowhandle < Rows.Count; rowhandle++)
+			Grid.Rows.Add(DataList.Count);
+			for (int rowhandle = 0; rowhandle < DataList.Count; rowhandle++)
 				RefreshRow(rowhandle);
 		}
 
@@ -302,7 +304,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (e.RowIndex < 0 || e.ColumnIndex < 0)
 				return;
 			Grid.CurrentCell = Grid[e.ColumnIndex, e.RowIndex];
-			RowCellClick?.Invoke(this, new RowCellClickEventArgs(e.Button, e.Clicks, GridPoint(e), e.RowIndex, (GridColumn)Grid.Columns[e.ColumnIndex].Tag));
+			RowCellClick?.Invoke(this, new RowCellClickEventArgs(e.Button, e.Clicks, GridPoint(e)));
 		}
 
 		private void Grid_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
