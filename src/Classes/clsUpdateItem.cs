@@ -1,7 +1,7 @@
 using PWID.Classes;
 using PWID.Delegates;
 using PWID.Enumerations;
-using PWID.EventArgClasses;
+using PWID.EventArgs;
 using PWID.Helper;
 using PWID.Interfaces;
 using System;

@@ -70,14 +70,6 @@ namespace PWID.EventArgs
 	}
 }
 
-namespace PWID.EventArgClasses
-{
-	/// <summary>Holds PACTware's event argument classes; the add-in imports this namespace and calls none of them.</summary>
-	public static class NamespaceDoc
-	{
-	}
-}
-
 namespace PWID.Helper
 {
 	/// <summary>What the frame hands to a control it shows: the frame's user-interface kernel.</summary>
