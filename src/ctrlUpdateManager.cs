@@ -259,7 +259,7 @@ namespace PWUpdateManager
             {
                 if (hi.Column.AbsoluteIndex == 0)
                 {
-                    GridViewInfo vi = (GridViewInfo)((GridView)gridDataView).GetViewInfo();
+                    GridViewInfo vi = (GridViewInfo)gridDataView.GetViewInfo();
                     GridCellInfo ci = vi.GetGridCellInfo(hi);
                     ButtonEditViewInfo buttonViewInfo = (ButtonEditViewInfo)ci.ViewInfo;
                     EditorButtonObjectInfoArgs clickedButton = buttonViewInfo.HotInfo.HitObject as EditorButtonObjectInfoArgs;
